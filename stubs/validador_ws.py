@@ -106,7 +106,8 @@ def responder(wm, params, token):
 class Handler(BaseHTTPRequestHandler):
     def do_GET(self):
         query = dict(q.partition('=')[::2] for q in self.path.partition('?')[2].split('&') if q)
-        params = [unquote(v) for v in query.get('params', '').split('|')] if query.get('params') else []
+        # el cliente envía el separador '|' de params escapado como %7C
+        params = unquote(query['params']).split('|') if query.get('params') else []
         respuesta = responder(unquote(query.get('wm', '')).lower(), params, unquote(query.get('token', '')))
         cuerpo = json.dumps(respuesta, ensure_ascii=False).encode('utf-8')
         self.send_response(200)

@@ -73,9 +73,9 @@ namespace FennoBex.BusinessLogic
             bool isValidio = true;
             StringBuilder sb = new StringBuilder();
             sb.AppendFormat(Leyendas.FormatoFila, indiceFila);
-            // The last cell is never checked; with 5 cells only indices 0 to 3 go through the
-            // column rules. Listaitem must hold at least arrayFila.Length - 1 items.
-            for (int i = 0; i < arrayFila.Length-1; i++)
+            // Every cell goes through the column rules. Listaitem must hold at least
+            // arrayFila.Length items.
+            for (int i = 0; i < arrayFila.Length; i++)
             {
                 bool formatoOK = true;
                 string valor = arrayFila[i].Trim();

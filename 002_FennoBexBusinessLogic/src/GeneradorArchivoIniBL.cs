@@ -20,9 +20,7 @@ namespace FennoBex.BusinessLogic
             salida.AppendLine("tipo_archivo = " + GetValueDefaultEmpty(formato.tipoArchivo.codigo));
             salida.AppendLine("codigo_seguridad = "+FileHelper.CalculateChecksum(formato.pathEntrada).ToLower());
             salida.AppendLine("nombre_archivo = " + Path.GetFileNameWithoutExtension(formato.baseFileName) + ".txt");
-            // "hh" is the 12-hour clock with no AM/PM marker, so 14:05 and 02:05 are written the
-            // same.
-            salida.AppendLine("fecha_validacion = " + formato.fechaServer.Fecha.ToString("yyyy-MM-dd hh:mm:ss"));
+            salida.AppendLine("fecha_validacion = " + formato.fechaServer.Fecha.ToString("yyyy-MM-dd HH:mm:ss"));
             salida.AppendLine("empresa = " + GetValueDefaultEmpty(formato.usuario.codigo));
             salida.AppendLine("semestre = " + GetValueDefaultEmpty(formato.semestre));
             salida.AppendLine("periodo = " + GetValueDefaultEmpty(formato.periodo));

@@ -181,9 +181,7 @@ namespace FennoBex.BusinessLogic
                 }
                 if (!empresa.Contains(formatoValidar.usuario.codigo.Trim()))
                 {
-                    // The message names the user name although the check compared the company
-                    // code.
-                    throw new ApplicationException(string.Format("El archivo que esta queriendo enviar no pertenece a la empresa: {0}", formatoValidar.usuario.userName));
+                    throw new ApplicationException(string.Format("El archivo que esta queriendo enviar no pertenece a la empresa: {0}", formatoValidar.usuario.codigo));
                 }
 
                 IServiceValidador service = FactoryServiceValidador.GetInstance;

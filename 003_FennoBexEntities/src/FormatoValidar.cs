@@ -10,10 +10,11 @@ namespace FennoBex.Entities
     /// </summary>
     public class FormatoValidar
     {
+        private string _baseFileName;
         public string baseFileName {
-            // Recomputed on every read from the prefix, user code and a 12-digit minute stamp;
-            // needs tipoArchivo and usuario set.
-            get { return $"{tipoArchivo.prefijo}{usuario.codigo}{DateTime.Now:yyyyMMddHHmm}"; }
+            // Built on the first read from the prefix, user code and a 12-digit minute stamp, then
+            // kept; needs tipoArchivo and usuario set.
+            get { return _baseFileName ?? (_baseFileName = $"{tipoArchivo.prefijo}{usuario.codigo}{DateTime.Now:yyyyMMddHHmm}"); }
         }
         public string año { get; set; }
         public string version { get; set; }

@@ -254,7 +254,7 @@ namespace FennoBex.Helpers
         /// <returns></returns>
         public SemestreDto GetSemestre(UsuarioDto usuario)
         {
-            string address = string.Format("{0}?wm=emp_sem&params={1}&token={2}", GetServer, EscapeParam(usuario.codigo), EscapeParam(usuario.codigo));
+            string address = string.Format("{0}?wm=emp_sem&params={1}&token={2}", GetServer, EscapeParam(usuario.codigo), EscapeParam(usuario.token.codigo));
             SemestreDto semestre = getValue<SemestreDto>(address);
 
             return semestre;
