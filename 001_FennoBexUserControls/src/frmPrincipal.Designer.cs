@@ -36,6 +36,7 @@ namespace FennoBex
             this.pbArchivo = new System.Windows.Forms.PictureBox();
             this.btnValidar = new System.Windows.Forms.Button();
             this.btnReenviar = new System.Windows.Forms.Button();
+            this.chkSoloValidar = new System.Windows.Forms.CheckBox();
             this.pnlPaso = new System.Windows.Forms.Panel();
             this.ofdArchivo = new System.Windows.Forms.OpenFileDialog();
             this.grpIngreso.SuspendLayout();
@@ -115,6 +116,7 @@ namespace FennoBex
             this.grpSeleccion.Controls.Add(this.pbArchivo);
             this.grpSeleccion.Controls.Add(this.btnValidar);
             this.grpSeleccion.Controls.Add(this.btnReenviar);
+            this.grpSeleccion.Controls.Add(this.chkSoloValidar);
             this.grpSeleccion.Location = new System.Drawing.Point(9, 3);
             this.grpSeleccion.Name = "grpSeleccion";
             this.grpSeleccion.Size = new System.Drawing.Size(699, 332);
@@ -230,6 +232,15 @@ namespace FennoBex
             this.btnReenviar.UseVisualStyleBackColor = true;
             this.btnReenviar.Click += new System.EventHandler(this.btnReenviar_Click);
             // 
+            // chkSoloValidar
+            // 
+            this.chkSoloValidar.AutoSize = true;
+            this.chkSoloValidar.Location = new System.Drawing.Point(120, 198);
+            this.chkSoloValidar.Name = "chkSoloValidar";
+            this.chkSoloValidar.TabIndex = 12;
+            this.chkSoloValidar.Text = "Sólo validar";
+            this.chkSoloValidar.UseVisualStyleBackColor = true;
+            // 
             // pnlPaso
             // 
             this.pnlPaso.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -288,6 +299,7 @@ namespace FennoBex
         private System.Windows.Forms.PictureBox pbArchivo;
         private System.Windows.Forms.Button btnValidar;
         private System.Windows.Forms.Button btnReenviar;
+        private System.Windows.Forms.CheckBox chkSoloValidar;
         private System.Windows.Forms.Panel pnlPaso;
         private System.Windows.Forms.OpenFileDialog ofdArchivo;
     }

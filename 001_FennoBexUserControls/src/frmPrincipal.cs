@@ -102,7 +102,7 @@ namespace FennoBex
 
         private void MostrarValidacion(FormatoValidar formato)
         {
-            ucValidacionCompleta validacion = new ucValidacionCompleta(formato);
+            ucValidacionCompleta validacion = new ucValidacionCompleta(formato) { esHastaValidacion = chkSoloValidar.Checked };
             validacion.siguiente_Click += (s, a) => MostrarGeneracion(formato);
             validacion.anterior_Click += (s, a) => MostrarSeleccion();
             validacion.finalizar_Click += (s, a) => MostrarSeleccion();
