@@ -73,27 +73,38 @@ namespace FennoBex.UserControls {
             {
                 frmComprobantePDF frm = new frmComprobantePDF(finTransferencia.detalle);
                 frm.ShowDialog();
+                frm.Dispose();
             }
         }
 
         /// <summary>
-        /// This also runs when generation threw. Either way the folder picker is locked, so the
-        /// transfer uses the folder the zip was built in.
+        /// After a generation that threw (e.Cancelled), Generar and the folder picker stay available,
+        /// Transferir stays hidden and the generation handlers are detached, so a new click adds them
+        /// once. Otherwise the folder picker is locked, so the transfer uses the folder the zip was
+        /// built in.
         /// </summary>
         private void bwGenerarFile_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             pnlControl.Enabled = true;
             this.Cursor = Cursors.Default;
 
-            btnTransferir.Visible = true;
-            btnGenerarArchivos.Visible = false;
-            pbFileSave.Enabled = false;
+            btnTransferir.Visible = !e.Cancelled;
+            btnGenerarArchivos.Visible = e.Cancelled;
+            btnGenerarArchivos.Enabled = e.Cancelled;
+            pbFileSave.Enabled = e.Cancelled;
+            if (e.Cancelled)
+            {
+                bworker.DoWork -= new System.ComponentModel.DoWorkEventHandler(this.bwGenerarFile_DoWork);
+                bworker.RunWorkerCompleted -= new System.ComponentModel.RunWorkerCompletedEventHandler(this.bwGenerarFile_RunWorkerCompleted);
+                groupBox1.Text = "Generar Archivos";
+            }
 
             pnLoader.Visible = false;
         }
         /// <summary>
         /// Order matters. The .ini and the .txt copy must exist before zipping, and they are
-        /// deleted afterwards so only the zip is left in the folder.
+        /// deleted afterwards so only the zip is left in the folder. A failure is shown here and
+        /// marks the run as cancelled for the completed handler.
         /// </summary>
         private void bwGenerarFile_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
@@ -116,6 +127,7 @@ namespace FennoBex.UserControls {
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, "ATENCIÓN", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.ServiceNotification);
+                e.Cancel = true;
             }
         }
 
@@ -191,9 +203,8 @@ namespace FennoBex.UserControls {
         /// </summary>
         private void btnTransferir_Click(object sender, EventArgs e)
         {
-            // The existence check uses the folder stored during generation, before the text box
-            // value overwrites it.
-            if (Directory.Exists(formatoValidar.pathSalida))
+            // The existence check uses the text box folder, which the upload then uses.
+            if (Directory.Exists(this.txtArchivo.Text.Trim()))
             {
                 this.formatoValidar.pathSalida = this.txtArchivo.Text.Trim();
                 this.bworker.DoWork += new System.ComponentModel.DoWorkEventHandler(this.bwTransferir_DoWork);
@@ -237,8 +248,8 @@ namespace FennoBex.UserControls {
                 btnGenerarArchivos.Enabled = false;
                 this.Cursor = Cursors.WaitCursor;
 
-                // These handlers are added on each click. After the first run the button is hidden
-                // by the completed handler.
+                // These handlers are added on each click. After a run the completed handler hides
+                // the button, or detaches them when generation failed.
                 bworker.DoWork += new System.ComponentModel.DoWorkEventHandler(this.bwGenerarFile_DoWork);
                 bworker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.bwGenerarFile_RunWorkerCompleted);
                 lbMensaje.Text = "Generando Archivos";

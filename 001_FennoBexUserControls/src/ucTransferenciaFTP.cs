@@ -86,6 +86,7 @@ namespace FennoBex.UserControls
 
                 frmComprobantePDF frmComprobante = new frmComprobantePDF(finTransferencia.detalle);
                 frmComprobante.ShowDialog();
+                frmComprobante.Dispose();
             }
             else
             {

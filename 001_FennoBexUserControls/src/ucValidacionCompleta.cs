@@ -86,11 +86,14 @@ namespace FennoBex.UserControls
 
         /// <summary>
         /// Siguiente appears only when esHastaValidacion is false and validation returned OK. When
-        /// esHastaValidacion is true, Finalizar is shown instead.
+        /// esHastaValidacion is true, Finalizar is shown instead. An error thrown in the worker is
+        /// shown to the user.
         /// </summary>
         private void bw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             pnlSigAnt.Enabled = true;
+            if (e.Error != null)
+                MessageBox.Show(e.Error.Message, "ATENCIÓN", MessageBoxButtons.OK, MessageBoxIcon.Error);
             if (esHastaValidacion)
             {
                 btnFinalizar.Visible = true;

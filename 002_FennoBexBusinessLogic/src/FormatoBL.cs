@@ -101,7 +101,7 @@ namespace FennoBex.BusinessLogic
                     if (!ValidarTipoDato(valor, Listaitem[i]))
                     {
                         if (formatoOK) formatoOK = false;
-                        sb.AppendFormat(Leyendas.ErrorTipoDato, Listaitem[i].columna, Listaitem[i].descripcion);
+                        sb.AppendFormat(Leyendas.ErrorTipoDato, Listaitem[i].columna, Listaitem[i].tipoDato);
                     }
                 }
                 

@@ -137,8 +137,7 @@ namespace FennoBex.BusinessLogic
 
         /// <summary>
         /// Appends the log to sb and returns the finish result, or null when the FTP reply lacks
-        /// "226". An empty reply, including when the start was refused and no upload ran, also goes
-        /// on to finish.
+        /// "226", including when the start was refused and no upload ran.
         /// </summary>
         public static FinTransferenciaDto UploadFile(FormatoValidar formatoValidar, StringBuilder sb)
         {
@@ -151,7 +150,7 @@ namespace FennoBex.BusinessLogic
                 respuesta = ftpHelper.UploadFile(FactoryServiceValidador.GetInstance.GetParameterFTP(formatoValidar.usuario), formatoValidar.pathSalida);
             }
             sb.AppendFormat("Transferencia FTP: {0}{1}", respuesta, Environment.NewLine);
-            if (respuesta.Contains("226") || string.IsNullOrEmpty(respuesta))
+            if (respuesta.Contains("226"))
             {
                 FinTransferenciaDto finTransferenciaDto = FactoryServiceValidador.GetInstance.FinalizaTransferenciaZIP(Path.GetFileName(formatoValidar.pathSalida), formatoValidar.usuario);
                 sb.AppendFormat("Finaliza: {0}{1}", finTransferenciaDto.detalle, Environment.NewLine);
@@ -164,14 +163,14 @@ namespace FennoBex.BusinessLogic
         }
 
         /// <summary>
-        /// The ini values arrive as whole "key = value" lines. The owner checks use Contains on the
-        /// whole line; later fields are split on '='.
+        /// The ini values arrive as whole "key = value" lines. The user and company values must
+        /// equal the current ones; the file name check uses Contains on the whole line.
         /// </summary>
         public static bool ValidarReenvio(FormatoValidar formatoValidar, UsuarioDto usuarioDto,
                                 string usuario, string tipoArchivo, string codigoSeguridad, string nombreArchivo, string fechaValidacion,
                                 string empresa, string semestre, string periodo, string año, string version)
         { 
-                if (!usuario.Contains(formatoValidar.usuario.userName.Trim()))
+                if (usuario.Split('=')[1].Trim() != formatoValidar.usuario.userName.Trim())
                 {
                     throw new ApplicationException(string.Format("El archivo que esta queriendo enviar no pertenece al usuario: {0}", formatoValidar.usuario.userName));
                 }
@@ -179,7 +178,7 @@ namespace FennoBex.BusinessLogic
                 {
                     throw new ApplicationException("El archivo que esta queriendo enviar no es válido");
                 }
-                if (!empresa.Contains(formatoValidar.usuario.codigo.Trim()))
+                if (empresa.Split('=')[1].Trim() != formatoValidar.usuario.codigo.Trim())
                 {
                     throw new ApplicationException(string.Format("El archivo que esta queriendo enviar no pertenece a la empresa: {0}", formatoValidar.usuario.codigo));
                 }

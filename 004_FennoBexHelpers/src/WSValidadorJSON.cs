@@ -401,7 +401,7 @@ namespace FennoBex.Helpers
             return cosa;
 
         }
-        static T getValue<T>(string address, ProxyDto externProxy = null, bool validoError = false)
+        static T getValue<T>(string address, ProxyDto externProxy = null, bool validoError = true)
         {
             string json = string.Empty;
             T cosa = default(T);

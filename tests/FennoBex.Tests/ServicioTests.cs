@@ -57,6 +57,7 @@ namespace FennoBex.Tests
             Assert.Equal("2026-2", Servicio.GetSemestre(usuario).tipo);
             Assert.InRange(Servicio.GetFecha(usuario).Fecha, DateTime.Now.AddMinutes(-1), DateTime.Now.AddMinutes(1));
             Assert.Equal("1", Servicio.RegUsuario(usuario));
+            Assert.Equal("Empresa inexistente", Assert.Throws<ConecctionValidadorException>(() => Servicio.GetSemestre(new UsuarioDto() { codigo = "9999", token = usuario.token })).Message);
 
             FtpParameterDto ftp = Servicio.GetParameterFTP(usuario);
             Assert.Equal("127.0.0.1:2121", ftp.remoteHost);
@@ -125,6 +126,10 @@ namespace FennoBex.Tests
             Assert.Contains("no pertenece al usuario: distribuidor1", Assert.Throws<ApplicationException>(() => Reenvio(envio, usuario, ini)).Message);
             ini[1] = "usuario = distribuidor1";
             Assert.Equal("El archivo que esta queriendo enviar no pertenece a la empresa: 1001", Assert.Throws<ApplicationException>(() => Reenvio(envio, usuario, ini)).Message);
+            ini[6] = "empresa = 10011";
+            Assert.Contains("no pertenece a la empresa: 1001", Assert.Throws<ApplicationException>(() => Reenvio(envio, usuario, ini)).Message);
+            ini[1] = "usuario = distribuidor10";
+            Assert.Contains("no pertenece al usuario: distribuidor1", Assert.Throws<ApplicationException>(() => Reenvio(envio, usuario, ini)).Message);
         }
 
         [Fact]
@@ -136,6 +141,7 @@ namespace FennoBex.Tests
             var error = Assert.Throws<ApplicationException>(() => ValidadorBL.UploadFile(envio));
             Assert.StartsWith("Inicia: False 4 - Usuario Incorrecto.", error.Message);
             Assert.Contains("Transferencia FTP: ", error.Message);
+            Assert.Null(ValidadorBL.UploadFile(envio, new StringBuilder()));
         }
     }
 }

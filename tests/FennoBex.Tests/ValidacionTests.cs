@@ -38,7 +38,7 @@ namespace FennoBex.Tests
             Assert.StartsWith("Fila # 2 <br/>", error);
             Assert.Contains("Error: Columna A debe ser el mismo de la Empresa.", error);
             Assert.Contains("Error: Columna B debe ser el mismo del Semestre.", error);
-            Assert.Contains("Error: Columna C debe ser del tipo de daato FECHA.", error);
+            Assert.Contains("Error: Columna C debe ser del tipo de daato date.", error);
             Assert.Contains("Error: Columna D no permite vacio.", error);
         }
 
@@ -47,7 +47,7 @@ namespace FennoBex.Tests
         {
             StringCollection errores = new StringCollection();
             Assert.False(Validar(errores, Datos.Encabezado, "1001;2026-2;2026-11-30;Harina;muchos"));
-            Assert.Contains("Error: Columna E debe ser del tipo de daato CANTIDAD.", Unico(errores));
+            Assert.Contains("Error: Columna E debe ser del tipo de daato numeric.", Unico(errores));
             Assert.False(Validar(errores, Datos.Encabezado, "1001;2026-2;2026-11-30;Harina;"));
             Assert.Contains("Error: Columna E no permite vacio.", Unico(errores));
         }
