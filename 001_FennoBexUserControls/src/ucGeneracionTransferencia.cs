@@ -38,7 +38,7 @@ namespace FennoBex.UserControls {
 
                     // Assigned on the worker thread and read on the UI thread in
                     // bwTransferir_RunWorkerCompleted.
-                    finTransferencia = BusinessLogic. ValidadorBL.UploadFile(formatoAgenteValidacion, mensajeError);
+                    finTransferencia = BusinessLogic.ValidadorBL.UploadFile(formatoAgenteValidacion, mensajeError);
 
                     if (finTransferencia == null || !finTransferencia.finOk)
                     {

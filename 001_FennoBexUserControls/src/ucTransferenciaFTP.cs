@@ -62,9 +62,6 @@ namespace FennoBex.UserControls
                 MessageBox.Show(ex.Message, "ATENCIÓN", MessageBoxButtons.OK,
                                     MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.ServiceNotification);
             }
-            finally
-            {
-            }
         }
 
         /// <summary>
@@ -210,10 +207,6 @@ namespace FennoBex.UserControls
             {
                 MessageBox.Show(ex.Message, "ATENCIÓN", MessageBoxButtons.OK,
                                     MessageBoxIcon.Error);
-            }
-            finally
-            {
-
             }
         }
 

@@ -25,7 +25,7 @@ namespace FennoBex.BusinessLogic
             if (filas.Count > 1)
             {
                 string[] arrayFilaArchivo = filas[0].Replace("\"", "").Split(';');
-                string[] arraFilaPrueba = filas[1].Replace("\"", "").Split(';');
+                string[] arrayFilaPrueba = filas[1].Replace("\"", "").Split(';');
 
                 StringBuilder sb = new StringBuilder();
                 sb.AppendFormat("{0} == {1} == {2}", "FORMATO ZALRETRA", "FORMATO ARCHIVO", "VALOR PRIMER FILA");
@@ -35,17 +35,17 @@ namespace FennoBex.BusinessLogic
                 foreach (var itemFormatoDto in formatoDto.formato)
                 {
                     string valorcolumnaArchivo = string.Empty;
-                    string valorcolumnaArestivo = string.Empty;
+                    string valorcolumnaPrueba = string.Empty;
                     // Columns beyond the header's width print empty, and a first row shorter than
                     // the header prints empty only in the third slot.
                     if (indice < arrayFilaArchivo.Length)
                     {
                         valorcolumnaArchivo = arrayFilaArchivo[indice];
-                        if (indice < arraFilaPrueba.Length)
-                            valorcolumnaArestivo = arraFilaPrueba[indice];
+                        if (indice < arrayFilaPrueba.Length)
+                            valorcolumnaPrueba = arrayFilaPrueba[indice];
                     }
 
-                    sb.AppendFormat("{0} == {1} == {2}", itemFormatoDto.descripcion, valorcolumnaArchivo, valorcolumnaArestivo);
+                    sb.AppendFormat("{0} == {1} == {2}", itemFormatoDto.descripcion, valorcolumnaArchivo, valorcolumnaPrueba);
                     sb.Append(System.Environment.NewLine);
                     indice++;
                 }
@@ -70,7 +70,7 @@ namespace FennoBex.BusinessLogic
         /// </summary>
         internal static bool ValidarFila(string[] arrayFila, List<ItemFormatoDto> Listaitem, StringCollection listaErrores, int indiceFila, string semestre, string empresa)
         {
-            bool isValidio = true;
+            bool isValido = true;
             StringBuilder sb = new StringBuilder();
             sb.AppendFormat(Leyendas.FormatoFila, indiceFila);
             // Every cell goes through the column rules. Listaitem must hold at least
@@ -100,17 +100,17 @@ namespace FennoBex.BusinessLogic
                 {
                     if (!ValidarTipoDato(valor, Listaitem[i]))
                     {
-                        if (formatoOK) formatoOK = false;
+                        formatoOK = false;
                         sb.AppendFormat(Leyendas.ErrorTipoDato, Listaitem[i].columna, Listaitem[i].tipoDato);
                     }
                 }
                 
 
-                if (!formatoOK) isValidio = false;
+                if (!formatoOK) isValido = false;
             }
-            if (!isValidio)
+            if (!isValido)
                 listaErrores.Add(sb.ToString());
-            return isValidio;
+            return isValido;
         }
 
         /// <summary>

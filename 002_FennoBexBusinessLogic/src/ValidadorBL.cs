@@ -22,8 +22,6 @@ namespace FennoBex.BusinessLogic
             {
                 if (formatoValidar.fileString.Count > 1)
                 {
-                    string[] arrayHeader = formatoValidar.fileString[0].Replace("\"", "").Split(';');
-
                     for (int i = 1; i < formatoValidar.fileString.Count; i++)
                     {
                         string[] arrayLine = formatoValidar.fileString[i].Replace("\"", "").Split(';');
@@ -183,8 +181,6 @@ namespace FennoBex.BusinessLogic
                     throw new ApplicationException(string.Format("El archivo que esta queriendo enviar no pertenece a la empresa: {0}", formatoValidar.usuario.codigo));
                 }
 
-                IServiceValidador service = FactoryServiceValidador.GetInstance;
-                 
                 if (!esVersionValida())
                 {
                     throw new ApplicationException("El Archivo no se genero con la versión actual del validador.");

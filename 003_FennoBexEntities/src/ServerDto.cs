@@ -1,5 +1,3 @@
-using FennoBex.Entities;
-
 namespace FennoBex.Entities
 {
     /// <summary>

@@ -1,6 +1,5 @@
 using FennoBex.Entities;
 using System.Collections.Generic;
-using System.Runtime.InteropServices;
 
 namespace FennoBex.Helpers
 {
@@ -28,7 +27,7 @@ namespace FennoBex.Helpers
 
     FechaDto GetFecha(UsuarioDto usuario);
 
-    FtpParameterDto GetParameterFTP(UsuarioDto userName);
+    FtpParameterDto GetParameterFTP(UsuarioDto usuario);
 
     bool PingServiceOk();
 
@@ -36,6 +35,6 @@ namespace FennoBex.Helpers
 
     bool PingServiceOk(ServerDto server);
 
-    TokenDto getToken(string userName, string password, [Optional] bool validoError);
+    TokenDto getToken(string userName, string password, bool validoError = false);
   }
 }

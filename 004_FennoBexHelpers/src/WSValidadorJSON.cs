@@ -366,7 +366,7 @@ namespace FennoBex.Helpers
         static FormatoDto getValueFormato(string address)
         {
             string json = string.Empty;
-            FormatoDto cosa = default(FormatoDto);
+            FormatoDto valor = default(FormatoDto);
 
             try
             {
@@ -398,13 +398,13 @@ namespace FennoBex.Helpers
             {
                 throw new ConecctionValidadorException(ex.Message);
             }
-            return cosa;
+            return valor;
 
         }
         static T getValue<T>(string address, ProxyDto externProxy = null, bool validoError = true)
         {
             string json = string.Empty;
-            T cosa = default(T);
+            T valor = default(T);
 
             try
             {
@@ -415,15 +415,15 @@ namespace FennoBex.Helpers
 
                     if (!(json.ToUpper().Contains("ERROR")))
                     {
-                        cosa = JsonConvert.DeserializeObject<T>(json);
+                        valor = JsonConvert.DeserializeObject<T>(json);
                     }
                     else
                     {
-                        ExceptionDto cosa1 = JsonConvert.DeserializeObject<ExceptionDto>(json);
+                        ExceptionDto error = JsonConvert.DeserializeObject<ExceptionDto>(json);
 
                         if (validoError)
                         {
-                            throw new JsonReaderException(cosa1.mensaje);
+                            throw new JsonReaderException(error.mensaje);
                         }
                     }
 
@@ -437,7 +437,7 @@ namespace FennoBex.Helpers
             {
                 throw new ConecctionValidadorException(ex.Message);
             }
-            return cosa;
+            return valor;
         }
 
         /// <summary>
@@ -469,7 +469,7 @@ namespace FennoBex.Helpers
         static T getValueAsync<T>(string address)
         {
             string json = string.Empty;
-            T cosa = default(T);
+            T valor = default(T);
 
             try
             {
@@ -479,7 +479,7 @@ namespace FennoBex.Helpers
 
                     if (!(json.Contains("Error:")))
                     {
-                        cosa = JsonConvert.DeserializeObject<T>(json);
+                        valor = JsonConvert.DeserializeObject<T>(json);
                     }
                     else
                         throw new JsonReaderException(json);
@@ -493,7 +493,7 @@ namespace FennoBex.Helpers
             {
                 throw new ConecctionValidadorException(ex.Message);
             }
-            return cosa;
+            return valor;
 
         }
 
